@@ -1,0 +1,7 @@
+namespace GALREVAN.FileManagementService.Models
+{
+	public class FileResponseModel
+	{
+		public string Url { get; set; }
+	}
+}

@@ -1,0 +1,7 @@
+namespace GALREVAN.Framework.MvcModules
+{
+	public class TenantSettings
+	{
+		public string RootAppId { get; set; }
+	}
+}
